@@ -89,7 +89,7 @@ namespace ribbonProject
                 template.className = str[1];
                 template.name = str[2];
                 template.cmd = str[3];
-                template.cmd = template.cmd.Trim(); ;
+                template.cmd = template.cmd.Trim();
                 template.icon = str[4];
                 template.tips = str[5];
                 EditorCmds[classname2][modelname2].Add(template);
@@ -1105,7 +1105,7 @@ namespace ribbonProject
                 template.className = str[0];
                 template.name = str[1];
                 template.cmd = str[2];
-                template.cmd = template.cmd.Trim(); ;
+                template.cmd = template.cmd.Trim();
                 template.icon = str[3];
                 template.tips = str[4];
                 EditorCmds[str[0]].Add(template);
