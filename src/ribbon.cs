@@ -59,8 +59,7 @@ namespace ribbonProject
             Dictionary<string, Dictionary<string, List<TemplateStruct>>> EditorCmds = new Dictionary<string, Dictionary<string, List<TemplateStruct>>>();
             foreach (string strofstr in strLst)
             {
-                string datastr = strofstr;
-                datastr = datastr.Trim();
+                string datastr = strofstr.Trim();
                 if (datastr.Length < 4)
                     continue;
                 if (datastr[0] == ('\\'))
@@ -88,8 +87,7 @@ namespace ribbonProject
                 TemplateStruct template = new TemplateStruct();
                 template.className = str[1];
                 template.name = str[2];
-                template.cmd = str[3];
-                template.cmd = template.cmd.Trim();
+                template.cmd = str[3].Trim();
                 template.icon = str[4];
                 template.tips = str[5];
                 EditorCmds[classname2][modelname2].Add(template);
@@ -97,8 +95,7 @@ namespace ribbonProject
             foreach (KeyValuePair<string, Dictionary<string, List<TemplateStruct>>> item in EditorCmds)
             {
                 string tabName = item.Key;
-                RibbonTab addTab = null;
-                addTab = findTab(ribCntrl, tabName);
+                RibbonTab addTab = findTab(ribCntrl, tabName);
                 if (addTab == null)
                 {
                     addTab = new RibbonTab();
@@ -206,8 +203,7 @@ namespace ribbonProject
                 TemplateStruct template = new TemplateStruct();
                 template.className = str[1];
                 template.name = str[2];
-                template.cmd = str[3];
-                template.cmd = template.cmd.Trim();
+                template.cmd = str[3].Trim();
                 
                 template.icon = str[4];
                 template.tips = str[5];
@@ -217,8 +213,7 @@ namespace ribbonProject
             foreach (KeyValuePair<string, Dictionary<string, List<TemplateStruct>>> item in EditorCmds)
             {
                 string tabName = item.Key;
-                RibbonTab addTab = null;
-                addTab = findTab(ribCntrl, tabName);
+                RibbonTab addTab = findTab(ribCntrl, tabName);
                 if (addTab == null)
                 {
                     addTab = new RibbonTab();
@@ -306,8 +301,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "AutoCAD生成";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "AutoCAD生成");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "AutoCAD生成");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -338,8 +332,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "预制三维对象";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "预制三维对象");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "预制三维对象");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -399,8 +392,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "体建模";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "体建模");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "体建模");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -495,8 +487,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "空间变换";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "空间变换");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "空间变换");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -551,8 +542,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "布尔运算";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "布尔运算");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "布尔运算");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -584,8 +574,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "三维对象修饰";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "三维对象修饰");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "三维对象修饰");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -642,8 +631,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "AutoCAD扩展定点";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "AutoCAD扩展定点");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "AutoCAD扩展定点");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -746,8 +734,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "视觉样式";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "视觉样式");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "视觉样式");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -795,8 +782,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "AutoCAD视图";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "AutoCAD视图");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "AutoCAD视图");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -901,8 +887,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "关联拷贝";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "关联拷贝");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "关联拷贝");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -936,8 +921,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "地形地质";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "地形地质");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "地形地质");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -998,8 +982,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "AutoCAD绘图";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "AutoCAD绘图");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "AutoCAD绘图");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -1104,8 +1087,7 @@ namespace ribbonProject
                 TemplateStruct template = new TemplateStruct();
                 template.className = str[0];
                 template.name = str[1];
-                template.cmd = str[2];
-                template.cmd = template.cmd.Trim();
+                template.cmd = str[2].Trim();
                 template.icon = str[3];
                 template.tips = str[4];
                 EditorCmds[str[0]].Add(template);
@@ -1165,8 +1147,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "体型标注";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "体型标注");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "体型标注");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -1307,8 +1288,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "管线建模";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "管线建模");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "管线建模");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -1321,8 +1301,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "三维配筋";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "三维配筋");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "三维配筋");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
@@ -1416,8 +1395,7 @@ namespace ribbonProject
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "基本构件";
-            RibbonPanel ribPnl = null;
-            ribPnl = findPanelObj(ribTab, "基本构件");
+            RibbonPanel ribPnl = findPanelObj(ribTab, "基本构件");
             if (ribPnl == null)
             {
                 ribPnl = new RibbonPanel();
