@@ -297,7 +297,7 @@ namespace ribbonProject
 
 
         //在tab For编辑部分添加菜单
-        private void add1(RibbonTab ribTab)
+        private void add_generate(RibbonTab ribTab)
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "AutoCAD生成";
@@ -328,7 +328,7 @@ namespace ribbonProject
             panel.Items.Add(new RibbonRowBreak());
         }
 
-        private void add2_object(RibbonTab ribTab)
+        private void add_object(RibbonTab ribTab)
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "预制三维对象";
@@ -388,7 +388,7 @@ namespace ribbonProject
             }
         }
 
-        private void add2(RibbonTab ribTab)
+        private void add_solid(RibbonTab ribTab)
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "体建模";
@@ -483,7 +483,7 @@ namespace ribbonProject
             return null;
         }
 
-        private void add4(RibbonTab ribTab)
+        private void add_transform(RibbonTab ribTab)
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "空间变换";
@@ -538,7 +538,7 @@ namespace ribbonProject
             }
         }
 
-        private void add5(RibbonTab ribTab)
+        private void add_boolean(RibbonTab ribTab)
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "布尔运算";
@@ -570,7 +570,7 @@ namespace ribbonProject
             }
         }
 
-        private void add6(RibbonTab ribTab)
+        private void add_modify(RibbonTab ribTab)
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "三维对象修饰";
@@ -627,7 +627,7 @@ namespace ribbonProject
 
 
 
-        private void add7(RibbonTab ribTab)
+        private void add_point(RibbonTab ribTab)
         {
             RibbonPanelSource panel = new RibbonPanelSource();
             panel.Title = "AutoCAD扩展定点";
